@@ -63,6 +63,7 @@ namespace Forage_App
 				addressCity.Text = user.AddressCity;
 				addressState.Text = user.AddressState;
 				addressZip.Text = user.AddressZipCode;
+				phone.Text = user.Phone;
 				email.Text = user.Email;
 				// Restores saved choices only when the stored user is a cash customer; an account
 				// user's fields are left empty.

@@ -185,7 +185,7 @@ namespace Forage_App
 					// all paid together.
 					foreach (var sub in db.OrdersToSubmit().ToList()) {
 						sub.Paid = true;
-						sub.PayKey = data.GetStringExtra (PayPalActivity.EXTRA_PAY_KEY);
+						sub.PayKey = data.GetStringExtra (PayPalActivity.ExtraPayKey);
 						db.Update (sub);
 					}
 				}
@@ -196,7 +196,7 @@ namespace Forage_App
 				Toast.MakeText (this, "Payment Canceled", ToastLength.Short).Show ();
 				Finish ();
 			} else {
-				Toast.MakeText (this, "Payment Failed.  Error: " + data.GetStringExtra (PayPalActivity.EXTRA_ERROR_MESSAGE), ToastLength.Long).Show ();
+				Toast.MakeText (this, "Payment Failed.  Error: " + data.GetStringExtra (PayPalActivity.ExtraErrorMessage), ToastLength.Long).Show ();
 			}
 		}
 

@@ -10,7 +10,6 @@ using Android.Widget;
 using Android.OS;
 using SQLite;
 using Android.Telephony;
-using PayPal.Forms;
 using System.Net.Http;
 using Newtonsoft.Json;
 

@@ -8,7 +8,6 @@ using Android.Widget;
 using Android.OS;
 using SQLite;
 using Android.Telephony;
-using PayPal.Forms;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Net.Mail;
