@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Launcher;
 using Xunit;
 
@@ -34,6 +35,39 @@ namespace ForageApp.Tests
 		{
 			Start ();
 			Do ("tap Cash", "type name Jo Farmer", "type address1 1 Mill Road", "type addressCity Town", "type addressState NY", "type addressZip 12345", "type phone " + phone, "tap next");
+		}
+
+		/// <summary>From a new cash customer's menu to the feed screen of a new sample on a new farm.</summary>
+		protected void NewSample (string farm = "Abbey Farm", string sampleID = "First Cut")
+		{
+			SignUpCash ();
+			Do ("tap start", "type textBox " + farm, "tap next", "button Yes", "type textBox " + sampleID, "tap next", "button Yes");
+		}
+
+		/// <summary>Forages, Haylage/Silage, Legume Haylage: on to the package screen.</summary>
+		protected void ChooseLegumeHaylage ()
+		{
+			Do ("row 2 button1", "row 1 button1", "row 0 button1");
+		}
+
+		/// <summary>The index of the list row whose text starts with text.</summary>
+		protected int Row (string text)
+		{
+			var lines = Screen.Split ('\n');
+			int row = -1;
+			foreach (var l in lines) {
+				if (l.TrimStart ().StartsWith ("row "))
+					row = int.Parse (l.Trim ().Split (' ', ':') [1]);
+				else if (row >= 0 && l.Contains ("\"" + text))
+					return row;
+			}
+			throw new Xunit.Sdk.XunitException ("no row " + text + " in\n" + Screen);
+		}
+
+		protected static Forage_App.Submission Sample ()
+		{
+			using (var db = Forage_App.Database.GetDatabase ())
+				return db.Table<Forage_App.Submission> ().ToList ().Last ();
 		}
 
 		public void Dispose ()

@@ -230,5 +230,18 @@ namespace Forage_App
         {
             return Email;
         }
+
+        /// <summary>
+        /// Equal by ID, so a row read again from the table keys the same checked state.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            return obj is CCEmails other && other.ID == ID;
+        }
+
+        public override int GetHashCode()
+        {
+            return ID;
+        }
     }
 }

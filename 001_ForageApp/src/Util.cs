@@ -108,49 +108,19 @@ namespace Forage_App
     /// <summary>
     /// Multi-select adapter whose rows also show the item's Category label.
     /// </summary>
-    class StringListMultiCategoryAdapter<T> : BaseAdapter<T> where T : ICategoryItem
+    class StringListMultiCategoryAdapter<T> : StringListAdapter<T> where T : ICategoryItem
     {
-        protected List<T> list;
-        protected TextListActivity<T> activity;
         private Dictionary<T, bool> selections;
         public IEnumerable<T> Selections { get { return (from k in selections.Keys where selections[k] select k); } }
 
-        public StringListMultiCategoryAdapter(IEnumerable<T> list, TextListActivity<T> context)
+        /// <summary>
+        /// Derives from StringListAdapter so that TextListActivity's filter box and selection lookup
+        /// reach it. Selections are kept across SetList, so an item that is still in the new list
+        /// keeps its checked state.
+        /// </summary>
+        public StringListMultiCategoryAdapter(IEnumerable<T> list, TextListActivity<T> context) : base(list, context)
         {
-            this.list = list.ToList();
-            this.activity = context;
             selections = new Dictionary<T, bool>();
-        }
-
-        public void SetList (IEnumerable<T> list)
-        {
-            SetList (list.ToList ());
-        }
-
-        /// <summary>
-        /// Selections are kept across list changes, so an item that is still in the new list keeps
-        /// its checked state.
-        /// </summary>
-        public void SetList(List<T> list) //should be called from the ui thread in the activity at the very least
-        {
-            this.list = list;
-            NotifyDataSetChanged();
-        }
-
-        /// <summary>
-        /// The id is the position, so it does not follow an item across SetList calls.
-        /// </summary>
-        public override long GetItemId(int position)
-        {
-            return position;
-        }
-        public override T this[int position]
-        {
-            get { return list[position]; }
-        }
-        public override int Count
-        {
-            get { return list.Count; }
         }
 
         public override View GetView(int position, View convertView, ViewGroup parent)

@@ -142,7 +142,7 @@ namespace Android.App
 		}
 
 		/// <summary>Waits until the UI thread is idle, no async handler is running and nothing was posted for a while.</summary>
-		public static void Settle (int quietMilliseconds = 150, int timeoutSeconds = 60)
+		public static void Settle (int quietMilliseconds = 60, int timeoutSeconds = 60)
 		{
 			var end = DateTime.UtcNow.AddSeconds (timeoutSeconds);
 			while (DateTime.UtcNow < end) {

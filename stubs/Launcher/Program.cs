@@ -23,7 +23,7 @@ namespace Launcher
 			while (!Android.App.Host.Ended && (line = Console.ReadLine ()) != null && line.Trim () != "quit") {
 				try {
 					Console.Write (session.Do (line));
-				} catch (ArgumentException e) {
+				} catch (Exception e) when (!(e is OutOfMemoryException)) {
 					Console.WriteLine (e.Message);
 				}
 			}
