@@ -21,7 +21,7 @@ namespace Forage_App
 		/// PayPal reports the result through this delegate and also through OnActivityResult;
 		/// success is handled there, so OnPaymentSucceeded does nothing.
 		/// </summary>
-		class PayPalResultDelegate : Java.Lang.Object, IPayPalResultDelegate
+		class PayPalResultDelegate : Java.Lang.Object, IPayPalResultDelegate, Java.IO.ISerializable
 		{
 			PaymentActivity parent;
 
@@ -114,6 +114,7 @@ namespace Forage_App
 
 
 			Intent paypalIntent = PayPal.Instance.Checkout (payment, this);
+			paypalIntent.PutExtra (PayPalActivity.ExtraResultDelegate, new PayPalResultDelegate (this));
 
 			StartActivityForResult (paypalIntent, REQUEST);
 		}

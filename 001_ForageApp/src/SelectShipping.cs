@@ -59,6 +59,8 @@ namespace Forage_App
         void next_Click (object sender, EventArgs e)
         {
             ShippingOption shipping = new ShippingOption ();
+            // The count chosen is the number of packages, and as many samples get the service.
+            shipping.PackageCount = int.Parse (packageCount.SelectedItem.ToString ());
             int serviceID = -1;
 
             using (var db = Database.GetDatabase()) {
@@ -99,10 +101,9 @@ namespace Forage_App
                 if (serviceID >= 0) {    //not the user account
                     var i = 0;
                     // Submissions are taken in OrdersToSubmit order. Each gets one
-                    // SubmissionServices row for the chosen service, up to the spinner's
-                    // zero-based selected position.
+                    // SubmissionServices row for the chosen service, up to the package count.
                     foreach (var submission in db.OrdersToSubmit()) {
-                        if (i >= packageCount.SelectedItemPosition)
+                        if (i >= shipping.PackageCount)
                             break;
                         db.Insert (new SubmissionServices {
                             SubmissionID = submission.ID,

@@ -64,13 +64,13 @@ namespace Android.Content
 		public Intent PutExtra (string name, bool value) { extras [name] = value; return this; }
 		public Intent PutExtra (string name, string value) { extras [name] = value; return this; }
 		public Intent PutExtra (string name, int [] value) { extras [name] = value; return this; }
-		public Intent PutExtra (string name, Java.Lang.Object value) { extras [name] = value; return this; }
+		public Intent PutExtra (string name, Java.IO.ISerializable value) { extras [name] = value; return this; }
 		public bool HasExtra (string name) { return extras.ContainsKey (name); }
 		public int GetIntExtra (string name, int defaultValue) { return extras.TryGetValue (name, out var v) && v is int i ? i : defaultValue; }
 		public bool GetBooleanExtra (string name, bool defaultValue) { return extras.TryGetValue (name, out var v) && v is bool b ? b : defaultValue; }
 		public string GetStringExtra (string name) { return extras.TryGetValue (name, out var v) ? v as string : null; }
 		public int [] GetIntArrayExtra (string name) { return extras.TryGetValue (name, out var v) ? v as int [] : null; }
-		public Java.Lang.Object GetExtra (string name) { return extras.TryGetValue (name, out var v) ? v as Java.Lang.Object : null; }
+		public Java.IO.ISerializable GetSerializableExtra (string name) { return extras.TryGetValue (name, out var v) ? v as Java.IO.ISerializable : null; }
 	}
 }
 

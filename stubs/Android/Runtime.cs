@@ -199,13 +199,16 @@ namespace Android.Runtime
 		{
 			return m.StandIn.GetMembers (BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static)
 				.FirstOrDefault (mi => mi.GetCustomAttribute<RegisterAttribute> ()?.Name == m.Name &&
-					(mi.GetCustomAttribute<RegisterAttribute> ().Signature ?? m.Signature) == m.Signature)
-				?? throw new MissingMethodException (m.Class + "." + m.Name + m.Signature);
+					(mi.GetCustomAttribute<RegisterAttribute> ().Signature ?? m.Signature) == m.Signature);
 		}
 
 		static object Invoke (object target, Member m, object [] arguments)
 		{
 			var found = Find (m);
+			if (found == null && target is JavaBean bean)
+				return bean.Call (m.Name, m.Signature, arguments);
+			if (found == null)
+				throw new MissingMethodException (m.Class + "." + m.Name + m.Signature);
 			try {
 				if (found is ConstructorInfo ctor)
 					return ctor.Invoke (arguments);
@@ -296,6 +299,27 @@ namespace Android.Runtime
 		public static IntPtr GetStaticObjectField (IntPtr klass, IntPtr field) { return Local (Field (field).GetValue (null)); }
 		public static void SetStaticField (IntPtr klass, IntPtr field, IntPtr value) { Field (field).SetValue (null, Resolve (value)); }
 
+		/// <summary>The managed type bound to a Java class, as the runtime's type map finds it.</summary>
+		public static Type ManagedTypeOf (string javaClass)
+		{
+			return AppDomain.CurrentDomain.GetAssemblies ().Where (a => a != typeof (JNIEnv).Assembly).SelectMany (a => a.GetTypes ())
+				.First (t => t.GetCustomAttribute<RegisterAttribute> (false)?.Name == javaClass);
+		}
+
+		/// <summary>Java calling a managed object's implementation of a bound Java interface method.</summary>
+		public static object CallManaged (object target, string name, string sig, params object [] args)
+		{
+			foreach (var i in target.GetType ().GetInterfaces ()) {
+				var map = target.GetType ().GetInterfaceMap (i);
+				for (int k = 0; k < map.InterfaceMethods.Length; k++) {
+					var r = map.InterfaceMethods [k].GetCustomAttribute<RegisterAttribute> ();
+					if (r != null && r.Name == name && r.Signature == sig)
+						return map.TargetMethods [k].Invoke (target, args);
+				}
+			}
+			throw new MissingMethodException (target.GetType () + "." + name + sig);
+		}
+
 		public static IntPtr NewString (string value) { return Register (value); }
 		public static string GetString (IntPtr value, JniHandleOwnership transfer) { return (string)Resolve (value); }
 		public static IntPtr ToLocalJniHandle (IJavaObject value) { return value == null ? IntPtr.Zero : value.Handle; }
@@ -305,6 +329,27 @@ namespace Android.Runtime
 			lock (gate)
 				if (table.TryGetValue (handle, out var e) && e.Peer == null)
 					table.Remove (handle);
+		}
+	}
+
+	/// <summary>
+	/// A stand-in Java object of a plain data class: its setX, getX and isX methods keep values by
+	/// name, as a JavaBean does.
+	/// </summary>
+	public class JavaBean
+	{
+		public readonly Dictionary<string, object> Values = new Dictionary<string, object> ();
+
+		public object this [string name] { get { return Values.TryGetValue (name, out var v) ? v : null; } }
+
+		internal object Call (string name, string sig, object [] args)
+		{
+			if (name.StartsWith ("set") && args.Length == 1) {
+				Values [name.Substring (3)] = args [0];
+				return null;
+			}
+			var value = this [name.Substring (name.StartsWith ("is") ? 2 : 3)];
+			return value ?? (sig.EndsWith (")I") ? 0 : sig.EndsWith (")Z") ? (object)false : null);
 		}
 	}
 

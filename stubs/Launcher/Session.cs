@@ -13,7 +13,7 @@ namespace Launcher
 {
 	public class Session
 	{
-		public const string Help = "commands: tap ID | row N [ID] | type ID TEXT | pick ID N | button LABEL | back | scan CODE | cancel | quit";
+		public const string Help = "commands: tap ID (or view type) | row N [ID] | type ID TEXT | pick ID N | button LABEL | back | scan CODE | cancel | quit";
 		int messagesShown;
 
 		/// <summary>Starts the app with dataDirectory as its own files folder.</summary>
@@ -27,8 +27,8 @@ namespace Launcher
 
 		static View Find (IEnumerable<View> views, string id)
 		{
-			var value = LayoutInflater.IdOf (id);
-			return views.LastOrDefault (v => v.Id == value && v.Visibility == ViewStates.Visible) ?? throw new ArgumentException ("no visible view " + id);
+			var value = views.Any (v => v.GetType ().Name == id) ? 0 : LayoutInflater.IdOf (id);
+			return views.LastOrDefault (v => (v.Id == value && value != 0 || v.GetType ().Name == id) && v.Visibility == ViewStates.Visible) ?? throw new ArgumentException ("no visible view " + id);
 		}
 
 		IEnumerable<View> Views ()
