@@ -64,6 +64,18 @@ namespace ForageApp.Tests
 			throw new Xunit.Sdk.XunitException ("no row " + text + " in\n" + Screen);
 		}
 
+		/// <summary>Queues a sample of Abbey Farm with a feed type (by code) and a bar code, as the sample screens leave it.</summary>
+		protected static int Queue (string sampleID, string feedCode = "101", string barCode = "1000")
+		{
+			using (var db = Forage_App.Database.GetDatabase ()) {
+				var sub = new Forage_App.Submission { FarmName = "Abbey Farm", SampleID = sampleID, BarCode = barCode };
+				sub.FeedTypeID = feedCode == null ? 0 : db.FeedTypes ().First (f => f.Code == feedCode).ID;
+				db.Insert (sub);
+				db.Insert (new Forage_App.SubmissionServices { SubmissionID = sub.ID, ServiceID = db.GetService ("322").ID });
+				return sub.ID;
+			}
+		}
+
 		protected static Forage_App.Submission Sample ()
 		{
 			using (var db = Forage_App.Database.GetDatabase ())
