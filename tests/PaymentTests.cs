@@ -71,9 +71,9 @@ namespace ForageApp.Tests
 			} finally {
 				PayPalSdk.PayPalActivity.PayKeyFor = null;
 			}
-			Assert.Contains ("== UploadSubmissions ==", Screen);
+			Assert.Contains ("* toast: Upload Successful", Screen);
 			using (var db = Database.GetDatabase ())
-				Assert.All (db.OrdersToSubmit (), s => Assert.Equal ((true, "AP-36"), (s.Paid, s.PayKey)));
+				Assert.All (db.Table<Submission> ().ToList (), s => Assert.Equal ((true, true, "AP-36"), (s.Submitted, s.Paid, s.PayKey)));
 		}
 
 		[Fact]

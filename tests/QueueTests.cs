@@ -111,7 +111,7 @@ namespace ForageApp.Tests
 			Do ("tap Account", "type account 12345", "tap next");
 			Queue ("Cut 1");
 			Do ("tap settings", "back", "tap reviewAndUpload", "tap next", "tap SelectShipping_RadioButton_NextDay", "tap NextButton");
-			Assert.Contains ("== UploadSubmissions ==", Screen);
+			Assert.Contains ("* toast: Upload Successful", Screen);
 			Assert.Equal ("098,322", ServiceCodes (1));
 		}
 	}
