@@ -16,6 +16,12 @@ namespace Forage_App
 	/// </summary>
 	class Database : SQLiteConnection
 	{
+		/// <summary>
+		/// The Parse REST API's base URL: the FORAGE_PARSE_URL setting (an environment variable), else
+		/// Parse's own.
+		/// </summary>
+		static string ParseUrl { get { return Environment.GetEnvironmentVariable ("FORAGE_PARSE_URL") ?? "https://api.parse.com/1/"; } }
+
 		public static bool UserExists()
 		{
 			var path = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.Personal), "User.xml");
@@ -187,7 +193,7 @@ namespace Forage_App
                     var oldFarms = new List<FarmName>();
                     // The where clause is URL-encoded JSON that filters on AccountNumber. Only the
                     // first result is used, so any extra objects for the same account are ignored.
-                    var oldRequest = WebRequest.Create("https://api.parse.com/1/classes/FarmName?where=%7B%22AccountNumber%22%3A%22" + accountNumber + "%22%7D");
+                    var oldRequest = WebRequest.Create(ParseUrl + "classes/FarmName?where=%7B%22AccountNumber%22%3A%22" + accountNumber + "%22%7D");
                     oldRequest.Method = "GET";
                     oldRequest.ContentType = "application/json";
                     oldRequest.Headers.Add("X-Parse-Application-Id", "YOUR_PARSE_APPLICATION_ID");
@@ -280,12 +286,12 @@ namespace Forage_App
                         HttpWebRequest farmRequest;
                         if (string.IsNullOrEmpty (oldBlobId))
                         {
-                            farmRequest = (HttpWebRequest)WebRequest.Create ("https://api.parse.com/1/classes/FarmName");
+                            farmRequest = (HttpWebRequest)WebRequest.Create (ParseUrl + "classes/FarmName");
                             farmRequest.Method = "POST";
                         }
                         else
                         {
-                            farmRequest = (HttpWebRequest)WebRequest.Create ("https://api.parse.com/1/classes/FarmName/" + oldBlobId);
+                            farmRequest = (HttpWebRequest)WebRequest.Create (ParseUrl + "classes/FarmName/" + oldBlobId);
                             farmRequest.Method = "PUT";
                         }
                         
@@ -334,7 +340,7 @@ namespace Forage_App
                 {
                     var oldBlobId = "";
                     var oldFarms = new List<CCEmails>();
-                    var oldRequest = WebRequest.Create("https://api.parse.com/1/classes/CCEmails?where=%7B%22AccountNumber%22%3A%22" + accountNumber + "%22%7D");
+                    var oldRequest = WebRequest.Create(ParseUrl + "classes/CCEmails?where=%7B%22AccountNumber%22%3A%22" + accountNumber + "%22%7D");
                     oldRequest.Method = "GET";
                     oldRequest.ContentType = "application/json";
                     oldRequest.Headers.Add("X-Parse-Application-Id", "YOUR_PARSE_APPLICATION_ID");
@@ -427,12 +433,12 @@ namespace Forage_App
                         HttpWebRequest farmRequest;
                         if (string.IsNullOrEmpty (oldBlobId))
                         {
-                            farmRequest = (HttpWebRequest)WebRequest.Create ("https://api.parse.com/1/classes/CCEmails");
+                            farmRequest = (HttpWebRequest)WebRequest.Create (ParseUrl + "classes/CCEmails");
                             farmRequest.Method = "POST";
                         }
                         else
                         {
-                            farmRequest = (HttpWebRequest)WebRequest.Create ("https://api.parse.com/1/classes/CCEmails/" + oldBlobId);
+                            farmRequest = (HttpWebRequest)WebRequest.Create (ParseUrl + "classes/CCEmails/" + oldBlobId);
                             farmRequest.Method = "PUT";
                         }
                         
