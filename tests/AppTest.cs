@@ -76,6 +76,17 @@ namespace ForageApp.Tests
 			}
 		}
 
+		/// <summary>Taps PayPal's checkout button with the SDK stand-in made to answer paid with payKey.</summary>
+		protected void CheckoutPaid (System.Func<Android.Runtime.JavaBean, string> payKey)
+		{
+			PayPalSdk.PayPalActivity.PayKeyFor = payKey;
+			try {
+				Do ("tap CheckoutButton");
+			} finally {
+				PayPalSdk.PayPalActivity.PayKeyFor = null;
+			}
+		}
+
 		protected static Forage_App.Submission Sample ()
 		{
 			using (var db = Forage_App.Database.GetDatabase ())

@@ -65,12 +65,7 @@ namespace ForageApp.Tests
 			Queue ("Cut 1");
 			Queue ("Cut 2");
 			ToPayment ();
-			PayPalSdk.PayPalActivity.PayKeyFor = payment => "AP-" + payment ["Subtotal"];
-			try {
-				Do ("tap CheckoutButton");
-			} finally {
-				PayPalSdk.PayPalActivity.PayKeyFor = null;
-			}
+			CheckoutPaid (payment => "AP-" + payment ["Subtotal"]);
 			Assert.Contains ("* toast: Upload Successful", Screen);
 			using (var db = Database.GetDatabase ())
 				Assert.All (db.Table<Submission> ().ToList (), s => Assert.Equal ((true, true, "AP-36"), (s.Submitted, s.Paid, s.PayKey)));

@@ -77,12 +77,7 @@ namespace ForageApp.Tests
 			Do ("tap settings", "tap Cash", "type email jo@farm.example", "pick reportFormat 2", "pick electronicFormat 3", "pick Units 1", "tap next");
 			Queue ("First Cut");
 			Do ("tap settings", "back", "tap reviewAndUpload", "tap next", "tap SelectShipping_RadioButton_OwnCarrier", "tap NextButton");
-			PayPalSdk.PayPalActivity.PayKeyFor = payment => "AP-7";
-			try {
-				Do ("tap CheckoutButton");
-			} finally {
-				PayPalSdk.PayPalActivity.PayKeyFor = null;
-			}
+			CheckoutPaid (payment => "AP-7");
 			var mail = Received ();
 			foreach (var line in new [] { "From: jo@farm.example", "Name: Jo Farmer", "Address: 1 Mill Road", "City: Town", "State: NY", "Zip Code: 12345", "Phone: 5551234567",
 				"Report Format: CPM", "Electronic Format: Amino Cow", "Units: Mcal/Kg", "Shipping: OwnCarrier, 1 package(s)", "Paid: Yes, Pay Key AP-7" })

@@ -120,8 +120,11 @@ namespace Android.App
 		{
 			if (touch)
 				Touch ();
-			if (!queue.IsAddingCompleted)
+			try {
 				queue.Add ((action, touch));
+			} catch (InvalidOperationException) {
+				// The app has stopped: work posted afterwards, say by a late network answer, is dropped.
+			}
 		}
 
 		/// <summary>Runs action on the UI thread and waits for it.</summary>
