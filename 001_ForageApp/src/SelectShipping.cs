@@ -59,14 +59,14 @@ namespace Forage_App
         void next_Click (object sender, EventArgs e)
         {
             ShippingOption shipping = new ShippingOption ();
-            // The count chosen is the number of packages, and as many samples get the service.
-            shipping.PackageCount = int.Parse (packageCount.SelectedItem.ToString ());
             int serviceID = -1;
 
             using (var db = Database.GetDatabase()) {
                 // First() throws when no orders are queued, so nothing below runs on an empty
                 // queue.
                 db.OrdersToSubmit ().First ();
+                // The count chosen is the number of packages, and as many samples get the service.
+                shipping.PackageCount = int.Parse (packageCount.SelectedItem.ToString ());
 
                 switch (shippingType.CheckedRadioButtonId)
                 {
