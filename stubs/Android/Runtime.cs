@@ -126,17 +126,22 @@ namespace Android.Runtime
 
 		internal static T GetObject<T> (IntPtr handle) where T : class, IJavaObject
 		{
-			if (handle == IntPtr.Zero)
+			return Wrap<T> (Resolve (handle));
+		}
+
+		/// <summary>
+		/// The managed object of a Java object: itself when it stands for itself, else its wrapper.
+		/// </summary>
+		internal static T Wrap<T> (object value) where T : class, IJavaObject
+		{
+			if (value == null)
 				return null;
-			Entry e;
-			lock (gate)
-				e = table [handle];
-			if (e.Value is T self)
+			if (value is T self)
 				return self;
-			if (PeerOf (e.Value) is T peer)
+			if (PeerOf (value) is T peer)
 				return peer;
 			return (T)Activator.CreateInstance (typeof (T), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
-				new object [] { Register (e.Value), JniHandleOwnership.TransferLocalRef }, null);
+				new object [] { Register (value), JniHandleOwnership.TransferLocalRef }, null);
 		}
 
 		static Type StandInOf (string javaClass)
@@ -375,15 +380,14 @@ namespace Android.Runtime
 			return JNIEnv.Register (list is JavaList<T> jl ? jl.items : list.Select (i => JNIEnv.Resolve (i.Handle)).ToList ());
 		}
 
-		T Wrap (object o) { return o == null ? null : JNIEnv.GetObject<T> (JNIEnv.Register (o)); }
-		public T this [int index] { get { return Wrap (items [index]); } set { items [index] = JNIEnv.Resolve (value.Handle); } }
+		public T this [int index] { get { return JNIEnv.Wrap<T> (items [index]); } set { items [index] = JNIEnv.Resolve (value.Handle); } }
 		public int Count { get { return items.Count; } }
 		public bool IsReadOnly { get { return false; } }
 		public void Add (T item) { items.Add (JNIEnv.Resolve (item.Handle)); }
 		public void Clear () { items.Clear (); }
 		public bool Contains (T item) { return items.Contains (JNIEnv.Resolve (item.Handle)); }
 		public void CopyTo (T [] array, int index) { foreach (var i in this) array [index++] = i; }
-		public IEnumerator<T> GetEnumerator () { return items.Select (Wrap).GetEnumerator (); }
+		public IEnumerator<T> GetEnumerator () { return items.Select (JNIEnv.Wrap<T>).GetEnumerator (); }
 		IEnumerator IEnumerable.GetEnumerator () { return GetEnumerator (); }
 		public int IndexOf (T item) { return items.IndexOf (JNIEnv.Resolve (item.Handle)); }
 		public void Insert (int index, T item) { items.Insert (index, JNIEnv.Resolve (item.Handle)); }

@@ -91,7 +91,7 @@ namespace Launcher
 					sb.AppendLine ("(the app has closed)");
 				else {
 					sb.AppendLine ("== " + Top.GetType ().Name + " ==");
-					foreach (var v in Top.Views ().Where (v => !(v is ViewGroup) || v is ListView || v is RadioGroup || v.GetType ().Namespace != "Android.Widget"))
+					foreach (var v in Top.Views ())
 						Describe (sb, v, "  ");
 				}
 				foreach (var d in Host.Dialogs) {
@@ -108,9 +108,15 @@ namespace Launcher
 			});
 		}
 
+		/// <summary>A plain layout of the framework's: it holds views but shows nothing itself.</summary>
+		static bool IsLayout (View v)
+		{
+			return v is ViewGroup && !(v is ListView) && !(v is RadioGroup) && v.GetType ().Namespace == "Android.Widget";
+		}
+
 		static void Describe (StringBuilder sb, View v, string indent)
 		{
-			if (v.Visibility != ViewStates.Visible || v is LinearLayout && !(v is RadioGroup) && v.GetType ().Namespace == "Android.Widget")
+			if (v.Visibility != ViewStates.Visible || IsLayout (v))
 				return;
 			var id = LayoutInflater.IdName (v.Id);
 			sb.Append (indent + (id == null ? "" : "[" + id + "] ") + v.GetType ().Name);
@@ -130,8 +136,7 @@ namespace Launcher
 				for (int i = 0; i < l.Rows.Count; i++) {
 					sb.AppendLine (indent + "  row " + i + (l.CheckedItemPosition == i ? " (chosen)" : "") + ":");
 					foreach (var rv in l.Rows [i].Descendants ())
-						if (!(rv is LinearLayout))
-							Describe (sb, rv, indent + "    ");
+						Describe (sb, rv, indent + "    ");
 				}
 			}
 		}
