@@ -58,6 +58,12 @@ namespace ForageApp.Tests
 			Do ("tap Account", "type account " + account, "tap next");
 		}
 
+		/// <summary>The process's open files that are the app's database.</summary>
+		static int DatabaseHandles ()
+		{
+			return Directory.GetFiles ("/proc/self/fd").Count (fd => new FileInfo (fd).LinkTarget?.EndsWith ("ForageApp.db3") == true);
+		}
+
 		static List<FarmName> LocalFarms () { return Database.FarmNames ().ToList (); }
 
 		[Fact]
@@ -117,7 +123,9 @@ namespace ForageApp.Tests
 				new CCEmails { ID = 2, Email = "gone@farm.example" },
 				new CCEmails { ID = 3, Email = "new@farm.example" },
 			});
+			var handles = DatabaseHandles ();
 			await Database.SyncFarms (null);
+			Assert.Equal (handles, DatabaseHandles ());
 			using (var db = Database.GetDatabase ()) {
 				Assert.Equal (new [] { "new@farm.example", "renamed@farm.example" }, db.CCEmails ().Select (e => e.Email).OrderBy (e => e));
 				Assert.True (db.AllCCEmails ().Single (e => e.ID == 2).Deleted);

@@ -331,7 +331,8 @@ namespace Forage_App
                 // CC emails come from SQLite, not a file. AllCCEmails includes deleted rows so
                 // their flags take part in the merge.
                 var ccEmails = new List<CCEmails>();
-                ccEmails = Database.GetDatabase().AllCCEmails().ToList();
+                using (var db = Database.GetDatabase())
+                    ccEmails = db.AllCCEmails().ToList();
                 if (notify != null)
                 {
                     notify("Synchronizing CCEmails");
@@ -389,9 +390,12 @@ namespace Forage_App
                         }
                         // InsertOrReplace writes by primary key, so both merged and newly added
                         // remote rows are stored.
-                        foreach (var cc in ccEmails)
+                        using (var db = Database.GetDatabase())
                         {
-                            Database.GetDatabase().InsertOrReplace(cc);
+                            foreach (var cc in ccEmails)
+                            {
+                                db.InsertOrReplace(cc);
+                            }
                         }
                     }
                     else
