@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using Com.Paypal.Android.MEP;
 using Forage_App;
@@ -56,6 +57,14 @@ namespace ForageApp.Tests
 			Assert.Contains ("* PayPal line: 3 Abbey Farm: Two x1 36", Screen);
 			Assert.Contains ("* PayPal line: 4 Abbey Farm: Five x1 42", Screen);
 			Assert.Contains ("* PayPal checkout: 149 USD", Screen);
+			var language = CultureInfo.DefaultThreadCurrentCulture;
+			CultureInfo.DefaultThreadCurrentCulture = new CultureInfo ("de-DE");
+			try {
+				Do ("tap NextButton", "tap CheckoutButton");
+			} finally {
+				CultureInfo.DefaultThreadCurrentCulture = language;
+			}
+			Assert.Contains ("* PayPal line: 4 Abbey Farm: Five x1 42", Screen);
 		}
 
 		[Fact]

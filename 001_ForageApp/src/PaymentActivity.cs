@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -154,8 +155,9 @@ namespace Forage_App
 					var line = reader.ReadLine ();
 					var columns = SplitColumns (line, 12, 25, 48, 67, 96, 133);
 					// One to three minerals choose column 0 to 2, and more than three stay at
-					// column 2; the float is truncated, so "12.90" adds 12.
-					price += (int)float.Parse (columns [Math.Min (mineralCount - 1, 2)]);
+					// column 2; the file's prices use a dot whatever the phone's language, and the
+					// float is truncated, so "12.90" adds 12.
+					price += (int)float.Parse (columns [Math.Min (mineralCount - 1, 2)], CultureInfo.InvariantCulture);
 				}
 			}
 
