@@ -113,6 +113,10 @@ namespace ForageApp.Tests
 			Do ("tap settings", "back", "tap reviewAndUpload", "tap next", "tap SelectShipping_RadioButton_NextDay", "tap NextButton");
 			Assert.Contains ("* toast: Upload Successful", Screen);
 			Assert.Equal ("098,322", ServiceCodes (1));
+			Android.App.Host.Run (() => { App.Top.StartActivity (typeof (SelectShipping)); return 0; });
+			Android.App.Host.Settle ();
+			Do ("tap SelectShipping_RadioButton_UPSGround", "tap NextButton");
+			Assert.Contains ("\"0 samples to ship.\"", Screen);
 		}
 	}
 }

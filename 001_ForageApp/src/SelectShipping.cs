@@ -62,9 +62,9 @@ namespace Forage_App
             int serviceID = -1;
 
             using (var db = Database.GetDatabase()) {
-                // First() throws when no orders are queued, so nothing below runs on an empty
-                // queue.
-                db.OrdersToSubmit ().First ();
+                // Nothing below runs on an empty queue.
+                if (db.OrdersToSubmit ().FirstOrDefault () == null)
+                    return;
                 // The count chosen is the number of packages, and as many samples get the service.
                 shipping.PackageCount = int.Parse (packageCount.SelectedItem.ToString ());
 
