@@ -114,7 +114,7 @@ namespace Forage_App
 						// sorting will work in the adapter
 						return new [] { 100, 101, 102, 103, 300, 301, 302, 303, 323, 223, 385, 646, 536, 534, 632, 641, 624, 615, 680, 681, 682, 683, 685, 711 }
 							.Join (db.FeedTypes (), (i => i.ToString ()), (ft => ft.Code),
-						(i, ft) => ft).ToList ();
+						(i, ft) => ft).Where (ft => ft.Name.StartsWith (filter, StringComparison.CurrentCultureIgnoreCase)).ToList ();
 					else
 						return	(from catcon in db.CategoryContents ()
 						                        join ft in db.FeedTypes () on catcon.FeedCode equals ft.Code

@@ -54,8 +54,8 @@ namespace Forage_App
 		{
 			// if there's nothing selected prompt for it
 			var SelectedItem = GetSelectedItem ();
-			// The first dialog asks for a selection. The second covers an entry with no Service
-			// and asks the user to wait for loading.
+			// The first dialog asks for a selection. The second covers an entry with no service
+			// code, the loading placeholder, and asks the user to wait for loading.
 			if (SelectedItem == null) {
 				new AlertDialog.Builder (this)
 					.SetTitle ("No Selection")
@@ -64,7 +64,7 @@ namespace Forage_App
 					})
 					.SetCancelable (true)
 					.Show ();
-			} else if (SelectedItem.Service == null) {
+			} else if (SelectedItem.Service == null || SelectedItem.Service.Code == null) {
 				new AlertDialog.Builder (this)
 					.SetTitle ("Loading")
 					.SetMessage ("Please wait for loading to finish.")

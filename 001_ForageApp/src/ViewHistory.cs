@@ -45,7 +45,7 @@ namespace Forage_App
 				var vals = db.Table<Submission> ().ToList ().Join (db.FeedTypes (), sub => sub.FeedTypeID, feedType => feedType.ID, (sub, feedType) => new {
 					sub,
 					feedType
-				}).Where (a=>a.sub.Submitted).Select (a => {
+				}).Where (a=>a.sub.Submitted).OrderBy (a => a.sub.SubmissionDate).Select (a => {
 					var r = new SubmissionHistorySummary ();
 					r.Date = a.sub.SubmissionDate;
 					r.Summary = a.sub.FarmName + ", " + a.sub.SampleID + ": " + a.feedType.Name;
@@ -53,7 +53,7 @@ namespace Forage_App
 				}).Where (summaries => summaries.Summary.StartsWith(filter, StringComparison.CurrentCultureIgnoreCase)).ToList();
 
 				// Category is set only on the first entry of each date, so the adapter can show
-				// one header per day; this relies on the list already being grouped by date.
+				// one header per day; the list is sorted by date above, so each day's samples are together.
 				if (vals.Any ()) {
 					var thisDay = vals.First ().Date;
 					vals.First ().Category = thisDay.ToShortDateString ();
