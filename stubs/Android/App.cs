@@ -144,12 +144,12 @@ namespace Android.App
 			return result;
 		}
 
-		/// <summary>Waits until the UI thread is idle, no async handler is running and nothing was posted for a while.</summary>
+		/// <summary>Waits until the UI thread is idle, no async handler or pool work is pending and nothing was posted for a while.</summary>
 		public static void Settle (int quietMilliseconds = 60, int timeoutSeconds = 60)
 		{
 			var end = DateTime.UtcNow.AddSeconds (timeoutSeconds);
 			while (DateTime.UtcNow < end) {
-				if (queue.Count == 0 && busy == 0 && operations <= 0) {
+				if (queue.Count == 0 && busy == 0 && operations <= 0 && ThreadPool.PendingWorkItemCount == 0) {
 					var last = Interlocked.Read (ref lastActivity);
 					Run (() => { foreach (var list in Stack.LastOrDefault ()?.Views ().OfType<ListView> () ?? new ListView [0]) list.Draw (); return 0; }, false);
 					if (queue.Count == 0 && busy == 0 && operations <= 0 &&

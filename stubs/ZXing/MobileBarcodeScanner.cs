@@ -26,12 +26,12 @@ namespace ZXing.Mobile
 			return open.Task;
 		}
 
-		/// <summary>The camera sees a bar code, or (null) the person cancels the scan.</summary>
+		/// <summary>The camera sees a bar code, or (null) the person cancels the scan; the answer comes on the UI thread.</summary>
 		public static void Give (string code)
 		{
 			var scan = open;
 			open = null;
-			scan?.SetResult (code == null ? null : new Result (code, null, null, BarcodeFormat.CODE_128));
+			Android.App.Host.Post (() => scan?.SetResult (code == null ? null : new Result (code, null, null, BarcodeFormat.CODE_128)));
 		}
 	}
 }
