@@ -1,6 +1,6 @@
 // Example of the PayPal binding on the stand-in Android host: an activity builds an invoice
 // payment and checks it out, and a preapproval and an advanced payment are set and read back.
-// Run: dotnet run --project 002_ComPaypalAndroidMEP/example
+// Run: dotnet run --project PayPal/example
 using System;
 using System.IO;
 using Android.App;
