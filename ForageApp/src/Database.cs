@@ -76,9 +76,9 @@ namespace Forage_App
 			var path = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.Personal), "Shipping.xml");
 			var serializer = new XmlSerializer (typeof(ShippingOption));
 			TextReader textReader = new StreamReader(path);
-			ShippingOption user = (ShippingOption)serializer.Deserialize(textReader);
+			ShippingOption shipping = (ShippingOption)serializer.Deserialize(textReader);
 			textReader.Close();
-			return user;
+			return shipping;
 		}
 
 		/// <summary>
@@ -340,7 +340,7 @@ namespace Forage_App
                 try
                 {
                     var oldBlobId = "";
-                    var oldFarms = new List<CCEmails>();
+                    var oldEmails = new List<CCEmails>();
                     var oldRequest = WebRequest.Create(ParseUrl + "classes/CCEmails?where=%7B%22AccountNumber%22%3A%22" + accountNumber + "%22%7D");
                     oldRequest.Method = "GET";
                     oldRequest.ContentType = "application/json";
@@ -357,7 +357,7 @@ namespace Forage_App
                             if (typedAnswer.results.Length > 0)
                             {
                                 oldBlobId = typedAnswer.results[0].ObjectID;
-                                oldFarms = JsonConvert.DeserializeObject<List<CCEmails>>(typedAnswer.results[0].FarmJson);
+                                oldEmails = JsonConvert.DeserializeObject<List<CCEmails>>(typedAnswer.results[0].FarmJson);
                             }
                         }
                     }
@@ -371,7 +371,7 @@ namespace Forage_App
                         // CC emails have no Modified time. Remote wins unless the local row is
                         // already deleted, so a delete made on this device is never undone by the
                         // cloud.
-                        foreach (var remote in oldFarms)
+                        foreach (var remote in oldEmails)
                         {
                             var local = ccEmails.FirstOrDefault(fn => fn.ID == remote.ID);
                             if (local == null)
@@ -412,7 +412,7 @@ namespace Forage_App
                     var needsUpload = false;
                     foreach (var local in ccEmails)
                     {
-                        var remote = oldFarms.FirstOrDefault(fn => fn.ID == local.ID);
+                        var remote = oldEmails.FirstOrDefault(fn => fn.ID == local.ID);
                         if (remote == null)
                         {
                             needsUpload = true;
@@ -434,27 +434,27 @@ namespace Forage_App
                             AccountNumber = accountNumber,
                             FarmJson = JsonConvert.SerializeObject(ccEmails)
                         };
-                        HttpWebRequest farmRequest;
+                        HttpWebRequest emailRequest;
                         if (string.IsNullOrEmpty (oldBlobId))
                         {
-                            farmRequest = (HttpWebRequest)WebRequest.Create (ParseUrl + "classes/CCEmails");
-                            farmRequest.Method = "POST";
+                            emailRequest = (HttpWebRequest)WebRequest.Create (ParseUrl + "classes/CCEmails");
+                            emailRequest.Method = "POST";
                         }
                         else
                         {
-                            farmRequest = (HttpWebRequest)WebRequest.Create (ParseUrl + "classes/CCEmails/" + oldBlobId);
-                            farmRequest.Method = "PUT";
+                            emailRequest = (HttpWebRequest)WebRequest.Create (ParseUrl + "classes/CCEmails/" + oldBlobId);
+                            emailRequest.Method = "PUT";
                         }
                         
-                        farmRequest.Headers.Add ("X-Parse-Application-Id", "YOUR_PARSE_APPLICATION_ID");
-                        farmRequest.Headers.Add ("X-Parse-REST-API-Key", "YOUR_PARSE_REST_API_KEY");
-                        using (StreamWriter writer = new StreamWriter (farmRequest.GetRequestStream ())) {
+                        emailRequest.Headers.Add ("X-Parse-Application-Id", "YOUR_PARSE_APPLICATION_ID");
+                        emailRequest.Headers.Add ("X-Parse-REST-API-Key", "YOUR_PARSE_REST_API_KEY");
+                        using (StreamWriter writer = new StreamWriter (emailRequest.GetRequestStream ())) {
                             String json = JsonConvert.SerializeObject (blob);
                             writer.Write (json);
                             writer.Flush ();
                             writer.Close ();
-                            var farmResponse = await farmRequest.GetResponseAsync ();
-                            using (var farmHttpResponse = farmResponse as HttpWebResponse) {
+                            var emailResponse = await emailRequest.GetResponseAsync ();
+                            using (var emailHttpResponse = emailResponse as HttpWebResponse) {
                             }
                         }
                         if (notify != null)
@@ -756,23 +756,23 @@ namespace Forage_App
                 }
                 
                 // Clone the dbs
-                using (var oldDB = new Database(tempFile))
+                using (var newDB = new Database(tempFile))
                 {
-                    using (var newDB = Forage_App.Database.GetDatabase())
+                    using (var oldDB = Forage_App.Database.GetDatabase())
                     {
                         // Each table is cloned on its own with no transaction around them. A
                         // failure partway leaves some tables new and some old.
-                        CloneTable<FeedType>(oldDB, newDB);
-                        CloneTable<FeedCategory>(oldDB, newDB);
-                        CloneTable<FeedCategoryContents>(oldDB, newDB);
-                        CloneTable<Service>(oldDB, newDB);
-                        CloneTable<FeedServices>(oldDB, newDB);
-                        CloneTable<PackageContents>(oldDB, newDB);
-                        CloneTable<ExcludedServices>(oldDB, newDB);
-                        CloneTable<KindGroup>(oldDB, newDB);
-                        CloneTable<KindGroupContents>(oldDB, newDB);
-                        CloneTable<AccountGroup>(oldDB, newDB);
-                        CloneTable<ValidService>(oldDB, newDB);
+                        CloneTable<FeedType>(newDB, oldDB);
+                        CloneTable<FeedCategory>(newDB, oldDB);
+                        CloneTable<FeedCategoryContents>(newDB, oldDB);
+                        CloneTable<Service>(newDB, oldDB);
+                        CloneTable<FeedServices>(newDB, oldDB);
+                        CloneTable<PackageContents>(newDB, oldDB);
+                        CloneTable<ExcludedServices>(newDB, oldDB);
+                        CloneTable<KindGroup>(newDB, oldDB);
+                        CloneTable<KindGroupContents>(newDB, oldDB);
+                        CloneTable<AccountGroup>(newDB, oldDB);
+                        CloneTable<ValidService>(newDB, oldDB);
                     }
                 }
                 //delete the temp file
@@ -1006,20 +1006,20 @@ namespace Forage_App
 
                 var includedCodes = db.PackageContents(packageCode, ft);
 
-                var services20 = categoryProperties.Where(cp => applicableCodes.Contains(cp.Service.Code) &&
+                var validNDFDs = categoryProperties.Where(cp => applicableCodes.Contains(cp.Service.Code) &&
                                                     !includedCodes.Contains(cp.Service.Code))
                                                 .ToList();
                 // Only the first item of each category carries its heading and later ones get an
                 // empty string, so the UI shows each heading once. Category is the index into
                 // categories, so "3" becomes "NDFD Analyses".
-                foreach (var item in services20)
+                foreach (var item in validNDFDs)
                 {
                     var index = int.Parse(item.Category);
                     item.Category = categories[index];
                     categories[index] = "";
                 }
 
-                return services20;
+                return validNDFDs;
             }   
         }
 
@@ -1077,19 +1077,19 @@ namespace Forage_App
 
                 var accountGroups =  db.GetAccountGroup();
 
-                var services2 = categoryProperties.Where(cp => applicableCodes.Contains(cp.Service.Code) &&
+                var validPackages = categoryProperties.Where(cp => applicableCodes.Contains(cp.Service.Code) &&
                                                     (string.IsNullOrWhiteSpace(cp.Service.AccountGroup) || accountGroups.Contains(cp.Service.AccountGroup)))
                                                 .ToList();
                 // As in GetDiscountedNDFDs, the first package in each category gets the heading,
                 // for example "0" becomes "NIR Services", and the rest get "".
-                for (int i = 0; i < services2.Count; i++)
+                for (int i = 0; i < validPackages.Count; i++)
                 {
-                    var index = int.Parse(services2[i].Category);
-                    services2[i].Category = categories[index];
+                    var index = int.Parse(validPackages[i].Category);
+                    validPackages[i].Category = categories[index];
                     categories[index] = "";
                 }
 
-                return services2;
+                return validPackages;
             }   
         }
 	}
