@@ -35,13 +35,13 @@ namespace Forage_App
 			phone = FindViewById<EditText> (Resource.Id.phone);
 			email = FindViewById<EditText> (Resource.Id.email);
 
-			var tmanager = (Android.Telephony.TelephonyManager)GetSystemService (Context.TelephonySystemService);
+			var telephonyManager = (Android.Telephony.TelephonyManager)GetSystemService (Context.TelephonySystemService);
 			// Line1Number can be null or empty when the SIM does not report a number; only numbers
 			// of ten or more characters are trimmed.
-			var mPhoneNumber = tmanager.Line1Number;
-			if (mPhoneNumber != null && mPhoneNumber.Length >= 10)
-				mPhoneNumber = mPhoneNumber.Substring (mPhoneNumber.Length - 10);
-			phone.Text = mPhoneNumber;
+			var phoneNumber = telephonyManager.Line1Number;
+			if (phoneNumber != null && phoneNumber.Length >= 10)
+				phoneNumber = phoneNumber.Substring (phoneNumber.Length - 10);
+			phone.Text = phoneNumber;
 
 			printFormat = FindViewById<Spinner> (Resource.Id.reportFormat);
 			electronicFormat = FindViewById<Spinner> (Resource.Id.electronicFormat);

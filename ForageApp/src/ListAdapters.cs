@@ -71,14 +71,14 @@ namespace Forage_App
             public T Item;
             public CheckBox CheckBox;
             private StringListMultiAdapter<T> adapter;
-            private Button b;
+            private Button deleteButton;
 
             public ViewHolder (View view, StringListMultiAdapter<T> adapter)
             {
                 Name = view.FindViewById<TextView> (Resource.Id.TextListRow_TextView);
                 CheckBox = view.FindViewById<CheckBox>(Resource.Id.MultiListRow_CheckBox);
 
-				b = view.FindViewById<Button> (Resource.Id.TextListRow_SelectButton);
+				deleteButton = view.FindViewById<Button> (Resource.Id.TextListRow_SelectButton);
 
                 this.adapter = adapter;
 
@@ -87,12 +87,12 @@ namespace Forage_App
 				// The button is only made visible and wired when a delete callback exists.
 				// Otherwise it keeps the layout's own visibility.
 				if (adapter.delete != null) {
-					b.Visibility = ViewStates.Visible;
-					b.Click += b_Click;
+					deleteButton.Visibility = ViewStates.Visible;
+					deleteButton.Click += deleteButton_Click;
 				}
             }
 
-			void b_Click (object sender, EventArgs e)
+			void deleteButton_Click (object sender, EventArgs e)
 			{
 				// Reads Item at click time, so a recycled row deletes the item it currently shows.
 				this.adapter.delete (Item);
@@ -202,7 +202,7 @@ namespace Forage_App
     /// </summary>
     class FarmNameListAdapter : StringListAdapter<FarmName>
     {
-        public FarmNameListAdapter(IEnumerable<FarmName> list, SelectFarm context) : base(list, (TextListActivity<FarmName>)context)
+        public FarmNameListAdapter(IEnumerable<FarmName> list, SelectFarm context) : base(list, context)
         {
             this.list = list.ToList();
             this.activity = context;

@@ -67,19 +67,19 @@ namespace Forage_App
 			}
 
 			var layout = FindViewById<LinearLayout> (Resource.Id.paypalLayout);
-			var v = PayPal.Instance.GetCheckoutButton (this, 3, 0);
-			v.Click += b_Click;
-			layout.AddView (v);
+			var checkoutButton = PayPal.Instance.GetCheckoutButton (this, 3, 0);
+			checkoutButton.Click += checkoutButton_Click;
+			layout.AddView (checkoutButton);
 
-			FindViewById<Button> (Resource.Id.cancel).Click += PaymentActivity_Click;
+			FindViewById<Button> (Resource.Id.cancel).Click += cancel_Click;
 		}
 
-		void PaymentActivity_Click (object sender, EventArgs e)
+		void cancel_Click (object sender, EventArgs e)
 		{
 			Finish ();
 		}
 
-		void b_Click (object sender, EventArgs e)
+		void checkoutButton_Click (object sender, EventArgs e)
 		{
 			var payment = new PayPalPayment ();
 			payment.CurrencyType = "USD";

@@ -46,8 +46,8 @@ namespace Forage_App
 		{
 
 			// if there's nothing selected prompt for it
-			var SelectedItem = GetSelectedItem ();
-			if (SelectedItem == null) {
+			var selectedItem = GetSelectedItem ();
+			if (selectedItem == null) {
 				new AlertDialog.Builder (this)
 					.SetTitle ("No Selection")
 					.SetMessage ("Please select an option from the list.")
@@ -56,7 +56,7 @@ namespace Forage_App
 					.SetCancelable (true)
 					.Show ();
 			} else 
-				ActivateItem (SelectedItem);
+				ActivateItem (selectedItem);
 		}
 
 		public override void ActivateItem (object item)

@@ -53,10 +53,10 @@ namespace Forage_App
 		void next_Click (object sender, EventArgs e)
 		{
 			// if there's nothing selected prompt for it
-			var SelectedItem = GetSelectedItem ();
+			var selectedItem = GetSelectedItem ();
 			// The first dialog asks for a selection. The second covers an entry with no service
 			// code, the loading placeholder, and asks the user to wait for loading.
-			if (SelectedItem == null) {
+			if (selectedItem == null) {
 				new AlertDialog.Builder (this)
 					.SetTitle ("No Selection")
 					.SetMessage ("Please select an option from the list.")
@@ -64,7 +64,7 @@ namespace Forage_App
 					})
 					.SetCancelable (true)
 					.Show ();
-			} else if (SelectedItem.Service == null || SelectedItem.Service.Code == null) {
+			} else if (selectedItem.Service == null || selectedItem.Service.Code == null) {
 				new AlertDialog.Builder (this)
 					.SetTitle ("Loading")
 					.SetMessage ("Please wait for loading to finish.")
@@ -73,7 +73,7 @@ namespace Forage_App
 					.SetCancelable (true)
 					.Show ();
 			} else
-				ActivateItem (SelectedItem);
+				ActivateItem (selectedItem);
 		}
 
 		public override void ActivateItem (CategoryPackage item)

@@ -130,10 +130,10 @@ namespace Forage_App
                 if (adapter.delete != null)
                 {
                     this.deleteButton.Visibility = ViewStates.Visible;
-                    deleteButton.Click += b_Click;
+                    deleteButton.Click += deleteButton_Click;
                 }
             }
-            private void b_Click(object sender, EventArgs e)
+            private void deleteButton_Click(object sender, EventArgs e)
             {
                 // Only passes the item to the delete action; the adapter list is not changed here,
                 // so the caller must call SetList to refresh.
