@@ -70,7 +70,7 @@ namespace Forage_App
 
 			using (var db = Database.GetDatabase ()) {
 				// The filter text is not applied; every email returned by CCEmails() is listed.
-				return db.CCEmails ().Select(s=>s).ToList ();
+				return db.CCEmails ().ToList ();
 			}
 
 		}

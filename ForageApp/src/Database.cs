@@ -664,7 +664,7 @@ namespace Forage_App
 		
 		public IEnumerable<FeedType> FeedTypes()
 		{
-			return Table<FeedType> ().ToList().Select(o => o);
+			return Table<FeedType> ().ToList();
 		}
 		
 		public IEnumerable<FeedCategory> FeedCategories()
@@ -674,13 +674,13 @@ namespace Forage_App
 		
 		public IEnumerable<FeedCategoryContents> CategoryContents()
 		{
-			return Table<FeedCategoryContents> ().ToList().Select(o => o);
+			return Table<FeedCategoryContents> ().ToList();
 		}
 
 	
 		public IEnumerable<RecentFeeds> RecentFeeds()
 		{
-			return Table<RecentFeeds> ().ToList().Select(o => o);
+			return Table<RecentFeeds> ().ToList();
 		}
 
 		/// <summary>
