@@ -6,7 +6,6 @@ using Android.Widget;
 using Android.Views;
 using Newtonsoft.Json;
 using Android.Net;
-using Android.Preferences;
 
 namespace Forage_App
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using Android.App;
 using System.Threading.Tasks;
 using Android.Content;
-using Android.Database;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.Content;
-using Android.Database;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;

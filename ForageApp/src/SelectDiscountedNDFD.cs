@@ -5,7 +5,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using ZXing.Mobile;
-using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using System.Threading.Tasks;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.Content;
-using Android.Database;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
@@ -13,7 +12,6 @@ using Android.Telephony;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using Java.Util.Zip;
 
 namespace Forage_App
 {

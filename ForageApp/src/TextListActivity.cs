@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
-using Android.Database;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;

@@ -163,27 +163,3 @@ namespace Android.Text
 	{
 	}
 }
-
-namespace Android.Preferences
-{
-	// Named by a using directive in the app; nothing in it is called.
-	internal static class Namespace
-	{
-	}
-}
-
-namespace Android.Database
-{
-	// Named by a using directive in the app; nothing in it is called.
-	internal static class Namespace
-	{
-	}
-}
-
-namespace Android.Graphics
-{
-	// Named by a using directive in the app; nothing in it is called.
-	internal static class Namespace
-	{
-	}
-}

@@ -95,11 +95,3 @@ namespace Java.Util
 		}
 	}
 }
-
-namespace Java.Util.Zip
-{
-	// Named by a using directive in the app; nothing in it is called.
-	internal static class Namespace
-	{
-	}
-}
