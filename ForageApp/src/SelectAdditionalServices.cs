@@ -26,7 +26,7 @@ namespace Forage_App
 		string packageCode;
 		int[] additionalServiceIDs;
 		bool edit;
-		// Which services _should_ should be valid with the currently selected things
+		// Which services _should_ be valid with the currently selected things
 		List<OrderedCategoryService> allValidServices;
 		// Which services _are_ valid with the currently selected things
 		List<OrderedCategoryService> someValidServices;
